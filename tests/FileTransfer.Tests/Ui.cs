@@ -1,0 +1,25 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FileTransfer.Tests
+{
+    // Reaches a window's controls and events as the running program does: by control name and through the control's own On* raisers.
+    static class Ui
+    {
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
+        }
+    }
+}
