@@ -160,7 +160,7 @@ namespace FileReceieveServer
 
         private TreeNode FindParentNode(TreeNodeCollection nodes, int targetLevel)
         {
-            foreach (TreeNode node in nodes)
+            foreach (TreeNode node in nodes.Cast<TreeNode>().Reverse())
             {
                 if (node.Level == targetLevel)
                     return node;

@@ -1,29 +1,17 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using FileTransferServer;
 using Xunit;
 
 namespace FileTransfer.Tests
 {
-    public class Form2Tests : IDisposable
+    public class Form2Tests : WindowTests<Form2>
     {
-        readonly Form2 form = new Form2();
-        readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
         ListBox Files => Ui.Find<ListBox>(form, "FileListBox");
         ListBox Log => Ui.Find<ListBox>(form, "LogCreate");
-
-        public Form2Tests()
-        {
-            form.Show();
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            Directory.Delete(dir, true);
-        }
 
         [Fact]
         public void DroppedFilesAndFolderAreAddedRecursivelyWithALogLineEach()
@@ -83,6 +71,37 @@ namespace FileTransfer.Tests
             Assert.EndsWith("유효하지 않은 IP 주소입니다.", log[0]);
             Assert.EndsWith("유효하지 않은 포트 번호입니다.", log[1]);
             Assert.EndsWith("IP 주소가 입력되었습니다: 127.0.0.1", log[2]);
+        }
+
+        [Fact]
+        public void SendTileSendsEveryListedFileToTheServerButNotWithABadPort()
+        {
+            using (var server = new FileServerProcess())
+            {
+                string a = Path.Combine(dir, "a.bin"), b = Path.Combine(dir, "b.txt");
+                File.WriteAllBytes(a, new byte[] { 0, 1, 2, 255 });
+                File.WriteAllText(b, "둘째 파일");
+                Files.Items.AddRange(new object[] { a, b });
+                Ui.Find<TextBox>(form, "IPInput").Text = "127.0.0.1";
+                var port = Ui.Find<TextBox>(form, "PortInput");
+                var send = Ui.Find<Button>(form, "metroTile4");
+
+                port.Text = "port";
+                send.PerformClick();
+                Assert.Single(Log.Items);
+                Assert.EndsWith("유효하지 않은 포트 번호입니다.", (string)Log.Items[0]);
+                Assert.Empty(Directory.GetFiles(server.Folder));
+
+                port.Text = server.Port.ToString();
+                send.PerformClick();
+                foreach (string sent in new[] { a, b })
+                {
+                    string received = Path.Combine(server.Folder, Path.GetFileName(sent));
+                    Assert.True(SpinWait.SpinUntil(() => File.Exists(received) && File.ReadAllBytes(received).SequenceEqual(File.ReadAllBytes(sent)), 10000));
+                }
+                Assert.Contains(Log.Items.Cast<string>(), l => l.EndsWith("파일 전송 완료: a.bin, 크기: 4 bytes"));
+                Assert.Contains(Log.Items.Cast<string>(), l => l.EndsWith("파일 전송 완료: b.txt, 크기: 13 bytes"));
+            }
         }
     }
 }

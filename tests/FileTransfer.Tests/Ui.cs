@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,6 +21,26 @@ namespace FileTransfer.Tests
         {
             control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
                 .Invoke(control, new object[] { e });
+        }
+
+        // Closes every other open window (a MessageBox) while the action runs, and returns the messages that they showed.
+        public static string[] Dismissing(Form form, Action action)
+        {
+            var said = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    {
+                        said.Add((string)other.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(other));
+                        other.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return said.ToArray();
         }
     }
 }

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using FileReceieveServer;
+using Xunit;
+
+namespace FileTransfer.Tests
+{
+    public class Form3Tests : WindowTests<Form3>
+    {
+        TreeView Tree => Ui.Find<TreeView>(form, "treeView1");
+        ListBox Files => Ui.Find<ListBox>(form, "FileListBox");
+
+        static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+        }
+
+        static void Share(FileServerProcess server, string path, byte[] content)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(server.Folder, path)));
+            File.WriteAllBytes(Path.Combine(server.Folder, path), content);
+        }
+
+        void Browse(FileServerProcess server)
+        {
+            Ui.Find<TextBox>(form, "IPInput").Text = "127.0.0.1";
+            Ui.Find<TextBox>(form, "PortInput").Text = server.Port.ToString();
+            Assert.Empty(Ui.Dismissing(form, Ui.Find<Button>(form, "metroTile1").PerformClick));
+        }
+
+        [Fact]
+        public void BrowseShowsEachFileUnderItsOwnFolder()
+        {
+            using (var server = new FileServerProcess())
+            {
+                Share(server, Path.Combine("A", "a.txt"), new byte[] { 1 });
+                Share(server, Path.Combine("B", "b.txt"), new byte[] { 2 });
+
+                Browse(server);
+
+                Assert.Equal(new[] { "share", @"share\A", @"share\A\a.txt", @"share\B", @"share\B\b.txt" }, All(Tree.Nodes).Select(n => n.FullPath));
+            }
+        }
+
+        [Fact]
+        public void DownloadSavesThePickedFilesIntoTheDownloadFolder()
+        {
+            using (var server = new FileServerProcess())
+            {
+                byte[] a = { 0, 1, 2, 255 }, b = Encoding.UTF8.GetBytes("둘째 파일");
+                Share(server, Path.Combine("A", "a.bin"), a);
+                Share(server, Path.Combine("B", "b.txt"), b);
+                Browse(server);
+                foreach (string name in new[] { "a.bin", "b.txt" })
+                {
+                    Tree.SelectedNode = All(Tree.Nodes).Single(n => n.Text == name);
+                    Ui.Find<Button>(form, "File_Add_Button").PerformClick();
+                }
+                var download = Ui.Find<Button>(form, "metroTile4");
+
+                Assert.Equal(new[] { "다운로드 경로를 설정하세요." }, Ui.Dismissing(form, download.PerformClick));
+                Assert.Empty(Directory.GetFiles(dir));
+
+                Ui.Find<TextBox>(form, "DownloadPath").Text = dir;
+                Assert.Equal(new[] { "파일을 전부 다운로드했습니다." }, Ui.Dismissing(form, download.PerformClick));
+                // where Form3 puts each file: Path.Combine(download folder, Path.GetFileName(tree path))
+                Assert.Equal(a, File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(@"share\A\a.bin"))));
+                Assert.Equal(b, File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(@"share\B\b.txt"))));
+            }
+        }
+    }
+}
