@@ -721,6 +721,7 @@ namespace FileReceieveServer
             this.Name = "Form3";
             this.Text = "File Transfer Server";
             this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Form3_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

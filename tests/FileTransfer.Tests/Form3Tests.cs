@@ -72,5 +72,45 @@ namespace FileTransfer.Tests
                 Assert.Equal(b, File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(@"share\B\b.txt"))));
             }
         }
+
+        [Fact]
+        public void AddTileAddsTheSelectedEntryOnce()
+        {
+            var add = Ui.Find<Button>(form, "File_Add_Button");
+            Assert.Equal(new[] { "TreeView에서 파일을 선택해주세요." }, Ui.Dismissing(form, add.PerformClick));
+            Tree.Nodes.Add("share").Nodes.AddRange(new[] { new TreeNode("a.txt"), new TreeNode("b.txt") });
+            Tree.SelectedNode = Tree.Nodes[0].Nodes[1];
+
+            Assert.Empty(Ui.Dismissing(form, add.PerformClick));
+            Assert.Equal(new[] { "이미 리스트에 추가된 파일입니다." }, Ui.Dismissing(form, add.PerformClick));
+
+            Assert.Equal(new[] { @"share\b.txt" }, Files.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void DroppedPathIsAddedOnceAndDoubleClickRemovesIt()
+        {
+            var drop = new DragEventArgs(new DataObject(DataFormats.Text, @"share\a.txt"), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            Files.Items.Add(@"share\b.txt");
+
+            Assert.Empty(Ui.Dismissing(form, () => Ui.Raise(Files, "OnDragDrop", drop)));
+            Assert.Equal(new[] { "이미 추가된 파일입니다." }, Ui.Dismissing(form, () => Ui.Raise(Files, "OnDragDrop", drop)));
+            Assert.Equal(new[] { @"share\b.txt", @"share\a.txt" }, Files.Items.Cast<string>());
+
+            Files.SelectedIndex = 0;
+            Ui.Raise(Files, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal(new[] { @"share\a.txt" }, Files.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void DeleteTileRemovesTheSelectedEntry()
+        {
+            Files.Items.AddRange(new object[] { @"share\a.txt", @"share\b.txt" });
+            Files.SelectedIndex = 1;
+
+            Ui.Find<Button>(form, "metroTile3").PerformClick();
+
+            Assert.Equal(new[] { @"share\a.txt" }, Files.Items.Cast<string>());
+        }
     }
 }
