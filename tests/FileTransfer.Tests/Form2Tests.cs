@@ -31,6 +31,24 @@ namespace FileTransfer.Tests
         }
 
         [Fact]
+        public void AddTileListsTheFilesPickedInTheDialogWithALogLineEach()
+        {
+            string a = Path.Combine(dir, "a.txt"), b = Path.Combine(dir, "b.txt");
+            File.WriteAllText(a, "a");
+            File.WriteAllText(b, "b");
+
+            Ui.Answering(form, dialog =>
+            {
+                ((ComboBox)dialog.ActiveControl).Text = $"\"{a}\" \"{b}\"";
+                dialog.AcceptButton.PerformClick();
+            }, Ui.Find<Button>(form, "metroTile2").PerformClick);
+
+            Assert.Equal(new[] { a, b }, Files.Items.Cast<string>());
+            Assert.EndsWith("파일이 추가되었습니다: " + a, (string)Log.Items[0]);
+            Assert.EndsWith("파일이 추가되었습니다: " + b, (string)Log.Items[1]);
+        }
+
+        [Fact]
         public void DeleteTileRemovesTheSelectedEntryAndLogsIt()
         {
             Files.Items.AddRange(new object[] { "/one", "/two" });

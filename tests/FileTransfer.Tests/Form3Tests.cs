@@ -74,6 +74,19 @@ namespace FileTransfer.Tests
         }
 
         [Fact]
+        public void ChangePathTileShowsTheFolderPickedInTheDialog()
+        {
+            Ui.Answering(form, dialog =>
+            {
+                var folders = dialog.Controls.OfType<TreeView>().Single();
+                folders.SelectedNode = folders.Nodes[0];
+                dialog.AcceptButton.PerformClick();
+            }, Ui.Find<Button>(form, "metroTile2").PerformClick);
+
+            Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Ui.Find<TextBox>(form, "DownloadPath").Text);
+        }
+
+        [Fact]
         public void AddTileAddsTheSelectedEntryOnce()
         {
             var add = Ui.Find<Button>(form, "File_Add_Button");

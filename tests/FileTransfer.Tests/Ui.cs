@@ -23,23 +23,33 @@ namespace FileTransfer.Tests
                 .Invoke(control, new object[] { e });
         }
 
-        // Closes every other open window (a MessageBox) while the action runs, and returns the messages that they showed.
-        public static string[] Dismissing(Form form, Action action)
+        // Hands each other window that opens while the action runs (a MessageBox, a file dialog) to answer, which closes it;
+        // a window is answered from the second tick that sees it on, once it has settled.
+        public static void Answering(Form form, Action<Form> answer, Action action)
         {
-            var said = new List<string>();
+            var seen = new HashSet<Form>();
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form other in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
-                    {
-                        said.Add((string)other.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(other));
-                        other.Close();
-                    }
+                        if (!seen.Add(other))
+                            answer(other);
                 };
                 timer.Start();
                 action();
             }
+        }
+
+        // Closes each MessageBox that opens while the action runs, and returns what they said.
+        public static string[] Dismissing(Form form, Action action)
+        {
+            var said = new List<string>();
+            Answering(form, box =>
+            {
+                said.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box));
+                box.Close();
+            }, action);
             return said.ToArray();
         }
     }
