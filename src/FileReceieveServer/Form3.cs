@@ -472,8 +472,12 @@ namespace FileReceieveServer
 
                         // 서버에서 파일 크기 수신
                         byte[] fileSizeBuffer = new byte[8];
-                        int bytesRead = stream.Read(fileSizeBuffer, 0, fileSizeBuffer.Length);
-                        if (bytesRead == 0)
+                        int bytesRead = 0, headerRead;
+                        while (bytesRead < fileSizeBuffer.Length && (headerRead = stream.Read(fileSizeBuffer, bytesRead, fileSizeBuffer.Length - bytesRead)) > 0)
+                        {
+                            bytesRead += headerRead;
+                        }
+                        if (bytesRead < fileSizeBuffer.Length)
                         {
                             MessageBox.Show("서버에서 파일 크기를 받는 데 실패했습니다: " + relativeFilePath);
                             continue;

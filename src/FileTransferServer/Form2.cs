@@ -140,27 +140,25 @@ namespace FileTransferServer
                 FileInfo fileInfo = new FileInfo(filePath);
                 string fileName = Path.GetFileName(filePath);
 
-                byte[] fileContent = File.ReadAllBytes(filePath);
-
                 if (i == 0) // 첫 번째 파일
                 {
-                    byte[] packet = CreateInitialPacket(1000, fileCount, totalFileSize, fileName, fileContent);
+                    byte[] packet = CreateInitialPacket(1000, fileCount, totalFileSize, fileName, fileInfo.Length);
                     stream.Write(packet, 0, packet.Length);
                 }
                 else
                 {
-                    byte[] packet = CreateSubsequentPacket(fileName, fileContent);
+                    byte[] packet = CreateSubsequentPacket(fileName, fileInfo.Length);
                     stream.Write(packet, 0, packet.Length);
                 }
+                SendFileData(stream, fileInfo); // 파일 바이너리 데이터
 
                 AddLog(string.Format("파일 전송 완료: {0}, 크기: {1} bytes", fileName, fileInfo.Length));
             }
         }
-        private byte[] CreateInitialPacket(int startCode, int fileCount, long totalFileSize, string fileName, byte[] fileContent)
+        private byte[] CreateInitialPacket(int startCode, int fileCount, long totalFileSize, string fileName, long fileSize)
         {
             byte[] fileNameBytes = Encoding.UTF8.GetBytes(fileName);
             int fileNameLength = fileNameBytes.Length;
-            long fileSize = fileContent.Length;
 
             using (MemoryStream ms = new MemoryStream())
             using (BinaryWriter bw = new BinaryWriter(ms))
@@ -172,17 +170,15 @@ namespace FileTransferServer
                 bw.Write(fileNameLength);        // 파일 이름 길이
                 bw.Write(fileNameBytes);         // 파일 이름
                 bw.Write(fileSize);              // 파일 크기
-                bw.Write(fileContent);           // 파일 바이너리 데이터
 
                 return ms.ToArray();
             }
         }
 
-        private byte[] CreateSubsequentPacket(string fileName, byte[] fileContent)
+        private byte[] CreateSubsequentPacket(string fileName, long fileSize)
         {
             byte[] fileNameBytes = Encoding.UTF8.GetBytes(fileName);
             int fileNameLength = fileNameBytes.Length;
-            long fileSize = fileContent.Length;
 
             using (MemoryStream ms = new MemoryStream())
             using (BinaryWriter bw = new BinaryWriter(ms))
@@ -191,7 +187,6 @@ namespace FileTransferServer
                 bw.Write(fileNameLength);        // 파일 이름 길이
                 bw.Write(fileNameBytes);         // 파일 이름
                 bw.Write(fileSize);              // 파일 크기
-                bw.Write(fileContent);           // 파일 바이너리 데이터
 
                 return ms.ToArray();
             }

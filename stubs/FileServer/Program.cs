@@ -57,8 +57,16 @@ namespace FileServer
             for (int i = 0; i < fileCount; i++)
             {
                 string fileName = Encoding.UTF8.GetString(reader.ReadBytes(reader.ReadInt32()));
-                byte[] fileContent = reader.ReadBytes((int)reader.ReadInt64());
-                File.WriteAllBytes(Path.Combine(shared.FullName, fileName), fileContent);
+                using (FileStream file = File.Create(Path.Combine(shared.FullName, fileName)))
+                {
+                    byte[] buffer = new byte[81920];
+                    for (long left = reader.ReadInt64(), read; left > 0; left -= read)
+                    {
+                        read = reader.Read(buffer, 0, (int)Math.Min(buffer.Length, left));
+                        if (read == 0) throw new EndOfStreamException();
+                        file.Write(buffer, 0, (int)read);
+                    }
+                }
                 Console.WriteLine("받은 파일: " + fileName);
             }
         }
@@ -94,9 +102,11 @@ namespace FileServer
                     Console.WriteLine("없는 파일: " + treePath);
                     return; // 연결을 닫으면 창이 실패를 알린다
                 }
-                byte[] fileContent = File.ReadAllBytes(filePath);
-                writer.Write((long)fileContent.Length);
-                writer.Write(fileContent);
+                using (FileStream file = File.OpenRead(filePath))
+                {
+                    writer.Write(file.Length);
+                    file.CopyTo(writer.BaseStream);
+                }
             }
         }
     }

@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FileReceieveServer;
 using Xunit;
@@ -70,6 +74,33 @@ namespace FileTransfer.Tests
                 // where Form3 puts each file: Path.Combine(download folder, Path.GetFileName(tree path))
                 Assert.Equal(a, File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(@"share\A\a.bin"))));
                 Assert.Equal(b, File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(@"share\B\b.txt"))));
+
+                // a server whose size header reaches the window in two TCP segments
+                var split = new TcpListener(IPAddress.Loopback, 0);
+                split.Start();
+                Task serving = Task.Run(() =>
+                {
+                    using (TcpClient client = split.AcceptTcpClient())
+                    using (var reader = new BinaryReader(client.GetStream()))
+                    {
+                        reader.ReadInt32();
+                        for (int count = reader.ReadInt32(); count > 0; count--)
+                        {
+                            reader.ReadBytes(reader.ReadInt32());
+                            byte[] header = BitConverter.GetBytes((long)a.Length);
+                            client.GetStream().Write(header, 0, 3);
+                            Thread.Sleep(100);
+                            client.GetStream().Write(header, 3, 5);
+                            client.GetStream().Write(a, 0, a.Length);
+                        }
+                    }
+                });
+                Ui.Find<TextBox>(form, "PortInput").Text = ((IPEndPoint)split.LocalEndpoint).Port.ToString();
+                Assert.Equal(new[] { "파일을 전부 다운로드했습니다." }, Ui.Dismissing(form, download.PerformClick));
+                serving.Wait();
+                split.Stop();
+                Assert.Equal(a, File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(@"share\A\a.bin"))));
+                Assert.Equal(a, File.ReadAllBytes(Path.Combine(dir, Path.GetFileName(@"share\B\b.txt"))));
             }
         }
 
