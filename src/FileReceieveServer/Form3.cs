@@ -68,7 +68,7 @@ namespace FileReceieveServer
                 serverThread.IsBackground = true;
                 serverThread.Start();
             }
-            catch (Exception xcp)
+            catch (Exception)
             {
             }
         }
@@ -85,7 +85,7 @@ namespace FileReceieveServer
                     clientThread.Start();
                 }
             }
-            catch (Exception xcp)
+            catch (Exception)
             {
             }
         }
@@ -141,7 +141,7 @@ namespace FileReceieveServer
                     }
                 }
             }
-            catch (Exception xcp)
+            catch (Exception)
             {
             }
             finally
@@ -372,9 +372,9 @@ namespace FileReceieveServer
                     }
                 }
             }
-            catch (Exception XCP)
+            catch (Exception ex)
             {
-                MessageBox.Show($"서버 요청 실패 : {XCP.Message}");
+                MessageBox.Show($"서버 요청 실패 : {ex.Message}");
             }
         }
 

@@ -42,9 +42,9 @@ namespace FileServer
                     else if (startCode == 1001) writer.Write(Encoding.UTF8.GetBytes(FolderTree()));
                     else if (startCode == 3003) SendFiles(reader, writer);
                 }
-                catch (Exception xcp)
+                catch (Exception ex)
                 {
-                    Console.WriteLine("연결 오류: " + xcp.Message);
+                    Console.WriteLine("연결 오류: " + ex.Message);
                 }
             }
         }
