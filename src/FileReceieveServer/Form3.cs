@@ -387,7 +387,7 @@ namespace FileReceieveServer
             }
         }
 
-        private void metroTile3_Click(object sender, EventArgs e)
+        private void File_Add_Button_Click(object sender, EventArgs e)
         {
             if (!string.IsNullOrEmpty(selectedFilePath))
             {
@@ -406,7 +406,7 @@ namespace FileReceieveServer
             }
         }
 
-        private void metroTile3_Click_1(object sender, EventArgs e)
+        private void metroTile3_Click(object sender, EventArgs e)
         {
             // FileListBox에서 선택된 파일 제거
             if (FileListBox.SelectedItem != null)
@@ -675,7 +675,7 @@ namespace FileReceieveServer
             this.File_Add_Button.Text = "파일 추가";
             this.File_Add_Button.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.File_Add_Button.UseSelectable = true;
-            this.File_Add_Button.Click += new System.EventHandler(this.metroTile3_Click);
+            this.File_Add_Button.Click += new System.EventHandler(this.File_Add_Button_Click);
             // 
             // metroTile3
             // 
@@ -687,7 +687,7 @@ namespace FileReceieveServer
             this.metroTile3.Text = "파일 삭제";
             this.metroTile3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.metroTile3.UseSelectable = true;
-            this.metroTile3.Click += new System.EventHandler(this.metroTile3_Click_1);
+            this.metroTile3.Click += new System.EventHandler(this.metroTile3_Click);
             // 
             // metroTile4
             // 
