@@ -196,7 +196,6 @@ namespace FileTransferServer
             byte[] fileNameBytes = Encoding.UTF8.GetBytes(fileName);
             int fileNameLength = fileNameBytes.Length;
             long fileSize = fileContent.Length;
-            int packetSize = 4 + 4 + 8 + 4 + fileNameLength + 8 + (int)fileSize;
 
             using (MemoryStream ms = new MemoryStream())
             {
@@ -376,13 +375,6 @@ namespace FileTransferServer
                 using (NetworkStream stream = client.GetStream())
                 {
                     AddLog("서버에 연결되었습니다.");
-                    int fileCount = FileListBox.Items.Count;
-                    long totalFileSize = 0;
-                    foreach (string filePath in FileListBox.Items)
-                    {
-                        FileInfo fileInfo = new FileInfo(filePath);
-                        totalFileSize += fileInfo.Length;
-                    }
 
                     // 파일 전송
                     SendFiles(stream);
