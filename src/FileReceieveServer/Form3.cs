@@ -331,7 +331,7 @@ namespace FileReceieveServer
                 return;
             }
 
-            // 2. 포트번호 유효성검사
+            // 포트번호 유효성검사
             if (!int.TryParse(PortInput.Text, out int port) || port <= 0 || port > 65535)//포트번호 1~65535까지
             {
                 MessageBox.Show("유효하지 않은 포트 번호입니다.");
