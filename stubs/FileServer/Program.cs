@@ -60,11 +60,12 @@ namespace FileServer
                 using (FileStream file = File.Create(Path.Combine(shared.FullName, fileName)))
                 {
                     byte[] buffer = new byte[81920];
-                    for (long left = reader.ReadInt64(), read; left > 0; left -= read)
+                    long left = reader.ReadInt64();
+                    for (int read; left > 0; left -= read)
                     {
                         read = reader.Read(buffer, 0, (int)Math.Min(buffer.Length, left));
                         if (read == 0) throw new EndOfStreamException();
-                        file.Write(buffer, 0, (int)read);
+                        file.Write(buffer, 0, read);
                     }
                 }
                 Console.WriteLine("받은 파일: " + fileName);
